@@ -1,0 +1,13 @@
+/// <summary>
+/// The store account whose other games LoadMoreFun opens; TsAdsManager compares the name.
+/// </summary>
+public enum AccountName
+{
+    JalvaNex,
+    DorralorStudio,
+    BrameFen,
+    TalriZa,
+    BrataLio,
+    SelvaLin,
+    RenbeBex
+}
