@@ -27,6 +27,7 @@ public class ExitPopUp : MonoBehaviour {
 
             ExitPopBg.SetActive(true);
             blackTexture.SetActive(true);
+            GameManager.Instance.b_ExitDialogEnable = true;
 
             // The main-page buttons are optional references. They are hidden while the popup shows
             // and restored by NoButton.
@@ -51,6 +52,7 @@ public class ExitPopUp : MonoBehaviour {
 		buttonAudioSource.PlayOneShot (buttonClickSound);
         ExitPopBg.SetActive(false);
         blackTexture.SetActive(false);
+        GameManager.Instance.b_ExitDialogEnable = false;
 
         if (playOfMainPage != null)
             playOfMainPage.SetActive(true);

@@ -14,19 +14,10 @@ namespace GoogleMobileAds.Api
 
     public class AdRequest
     {
-        public bool ChildDirected { get; private set; }
-
         public class Builder
         {
-            bool childDirected;
-
-            public Builder TagForChildDirectedTreatment(bool tag)
-            {
-                childDirected = tag;
-                return this;
-            }
-
-            public AdRequest Build() { return new AdRequest { ChildDirected = childDirected }; }
+            public Builder TagForChildDirectedTreatment(bool tag) { return this; }
+            public AdRequest Build() { return new AdRequest(); }
         }
     }
 
