@@ -130,12 +130,14 @@ public static class Scenes
 
     /// <summary>
     /// The lids and lights sit in their boxes; the six wire ends lie under wires, each colour in a
-    /// row of its own with its two ends apart.
+    /// row of its own with its two ends apart; Next is not on the switch.
     /// </summary>
     static void FloodLights()
     {
         FloodLights lights = Make("FloodLights").AddComponent<FloodLights>();
         lights.wires = Make("wires");
+        // Next waits off screen, apart from the switch it follows.
+        Make("NextBtn").transform.position = new Vector3(5.28f, -6);
         Wire(Make("StandBtn"), lights.StandBtn);
         Wire(Make("RodsBtn"), lights.RodsBtns);
         Wire(Make("WeldingBtn"), lights.WeldingBtns);
