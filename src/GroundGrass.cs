@@ -83,8 +83,8 @@ public class GroundGrass : MonoBehaviour {
         Vector3 mpos = UnityEngine.Camera.main.ScreenToWorldPoint(Input.mousePosition);
         mpos.z = 0;
 
-        // BtnStop is cleared after any press, even one that misses the roll, so each press is
-        // consumed once.
+        // BtnStop is cleared by the press that hits the stopped roll, so that press is consumed
+        // once; a press that misses leaves the roll waiting for its tap.
         if (Input.GetMouseButtonDown(0) && GameManager.Instance.BtnStop)
         {
             if (GameObject.Find("GrassRoll" + GameManager.Instance.RollerCounter).GetComponent<SpriteRenderer>().bounds.Contains(mpos) && GameManager.Instance.rollerBtnStoper)
@@ -93,8 +93,8 @@ public class GroundGrass : MonoBehaviour {
                 GameObject.Find("RollingObject" + GameManager.Instance.RollerCounter).GetComponent<Animator>().enabled = true;
                 GameObject.Find("GrassRollF" + GameManager.Instance.RollerCounter).GetComponent<Animator>().enabled = true;
                 GameManager.Instance.rollerBtnStoper = false;
+                GameManager.Instance.BtnStop = false;
             }
-            GameManager.Instance.BtnStop = false;
         }
 
         if (Input.GetMouseButtonUp(0))
