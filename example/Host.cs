@@ -101,7 +101,7 @@ public static class Host
                     throw new InvalidOperationException($"unknown command {word[0]}");
             }
         }
-        catch (Exception e) when (e is InvalidOperationException || e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)
+        catch (Exception e) when (e is InvalidOperationException || e is FormatException || e is ArgumentException || e is IndexOutOfRangeException || e is MissingMethodException)
         {
             Engine.Say("cannot: " + e.Message);
         }

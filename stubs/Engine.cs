@@ -65,7 +65,7 @@ namespace UnityEngine
             foreach (Coroutine c in coroutines.ToArray())
             {
                 if (c.owner.destroyed || !c.owner.gameObject.activeInHierarchy) c.done = true;
-                else if (c.Ready) c.Advance();
+                else if (c.Ready) Guard(c.owner, "coroutine", c.Advance);
             }
             coroutines.RemoveAll(c => c.done);
             Input.wasHeld = Input.held;
@@ -172,8 +172,24 @@ namespace UnityEngine
                 Type wanted = m.GetParameters()[0].ParameterType;
                 args = new[] { value == null || wanted.IsInstanceOfType(value) ? value : Convert.ChangeType(value, wanted, System.Globalization.CultureInfo.InvariantCulture) };
             }
-            object result = m.Invoke(m.IsStatic ? null : b, BindingFlags.DoNotWrapExceptions, null, args, null);
-            if (result is IEnumerator routine) b.StartCoroutine(routine);
+            Guard(b, name, () =>
+            {
+                object result = m.Invoke(m.IsStatic ? null : b, BindingFlags.DoNotWrapExceptions, null, args, null);
+                if (result is IEnumerator routine) b.StartCoroutine(routine);
+            });
+        }
+
+        /// <summary>As in Unity, a script's exception is logged and the frame goes on.</summary>
+        static void Guard(MonoBehaviour b, string name, Action call)
+        {
+            try
+            {
+                call();
+            }
+            catch (Exception e)
+            {
+                Say($"error: {e.GetType().Name} in {b.GetType().Name}.{name}: {e.Message}");
+            }
         }
 
         static MethodInfo Method(Type type, string name, bool oneArgument)

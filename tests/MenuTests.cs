@@ -18,6 +18,10 @@ public class MenuTests
         Play.Do("press No");
         Assert.Null(Play.Find("ExitPopBg"));
         Assert.NotNull(Play.Find("Rate"));
+        Play.Do("press Rate\nkey Escape\npress Yes");
+        Assert.True(Play.Said("url: market://details?id=com.example.stadium"));
+        Assert.True(Engine.HasQuit);
+        Play.Start();
         Play.Do("press Play");
         Assert.NotNull(Play.Find("SelectionS"));
     }
