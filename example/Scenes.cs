@@ -23,6 +23,8 @@ public static class Scenes
 
     static void Build(int index)
     {
+        // Next waits off screen until the scene's script slides it in.
+        if (index >= 2 && index <= 11) Make("NextBtn").transform.position = new Vector3(5.28f, -6);
         switch (index)
         {
             case 0: Home(); break;
@@ -130,14 +132,12 @@ public static class Scenes
 
     /// <summary>
     /// The lids and lights sit in their boxes; the six wire ends lie under wires, each colour in a
-    /// row of its own with its two ends apart; Next is not on the switch.
+    /// row of its own with its two ends apart.
     /// </summary>
     static void FloodLights()
     {
         FloodLights lights = Make("FloodLights").AddComponent<FloodLights>();
         lights.wires = Make("wires");
-        // Next waits off screen, apart from the switch it follows.
-        Make("NextBtn").transform.position = new Vector3(5.28f, -6);
         Wire(Make("StandBtn"), lights.StandBtn);
         Wire(Make("RodsBtn"), lights.RodsBtns);
         Wire(Make("WeldingBtn"), lights.WeldingBtns);

@@ -78,7 +78,10 @@ public class Level3Tests
     public void FourNetsPlacedOpenLevel4()
     {
         Play.Start(8);
-        Play.Do("wait 1.2\n" + Times("drag 4.99 -2.52 0 0\nwait 1.2\n", 4) + "click 5.28 -2.54\nwait 0.1");
+        Play.Do("wait 1.2\n" + Times("drag 4.99 -2.52 0.3 0\nwait 1.2\n", 4));
+        Assert.Equal(0, PlayerPrefs.GetInt("Level4"));
+        Assert.Null(Play.Find("SelectionS"));
+        Play.Do("click 5.28 -2.54\nwait 0.1");
         Assert.Equal(1, PlayerPrefs.GetInt("Level4"));
         Assert.NotNull(Play.Find("SelectionS"));
     }

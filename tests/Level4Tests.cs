@@ -3,13 +3,15 @@ using Xunit;
 
 public class Level4Tests
 {
-    const string Place = "drag 2.76 -1.66 0 0\nwait 1.2\n";
+    const string Place = "drag 2.76 -1.66 0.3 0\nwait 1.2\n";
 
     [Fact]
     public void GroundFixPlacesSevenObjects()
     {
         Play.Start(10);
-        Play.Do("wait 1.6\n" + string.Concat(System.Linq.Enumerable.Repeat(Place, 7)) + "click 5.28 -2.54\nwait 0.1");
+        Play.Do("wait 1.6\n" + string.Concat(System.Linq.Enumerable.Repeat(Place, 7)));
+        Assert.False(Play.Said("scene: 11 loaded"));
+        Play.Do("click 5.28 -2.54\nwait 0.1");
         Assert.NotNull(Play.Find("MatchSchedule"));
     }
 
