@@ -41,6 +41,8 @@ public static class Scenes
             case 3:
                 Make("AudienveStand").AddComponent<AudienceStand>();
                 Make("Shovel-cement", Make("Shovel"));
+                Make("Ciment").AddComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
+                Make("dabracement").transform.position = new Vector3(5.27f, -2.6f);
                 Make("welding-flame", Make("welding"));
                 break;
             case 4:

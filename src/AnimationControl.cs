@@ -52,6 +52,10 @@ public class AnimationControl : MonoBehaviour
         GameObject.Find("TractorBtn").GetComponent<Button>().enabled = false;
         GameObject.Find("TractorBtn").GetComponent<EventTrigger>().enabled = false;
         GameObject.Find("TractorsAnim").GetComponent<Animator>().enabled = true;
+        for (int i = 1; i <= 2; i++)
+        {
+            GameObject.Find("Tyre" + i).GetComponent<Animator>().enabled = true;
+        }
         GameObject.Find("TractorBtn").GetComponent<Animator>().Play("TractorBtnAnim2");
         GameObject.Find("TractorBtn").GetComponent<Animator>().enabled = true;
         // The upper bound of integer Random.Range is exclusive: TaskP1–TaskP14, Front1–Front7 and

@@ -382,7 +382,8 @@ public class Drag : MonoBehaviour
         if (gameObject.transform.name == "Shovel")
         {
             // The wall band for wall 1 is -4.2 < x < 2.97 and -2.1 < y < -1.48. All tests are
-            // strict, so a position exactly on an edge does not count.
+            // strict, so a position exactly on an edge does not count. Only a loaded shovel
+            // (ShowelWall) spreads cement.
             if (GameManager.Instance.Wall == 1)
             {
                 if (gameObject.transform.position.x > -4.2f)
@@ -395,7 +396,7 @@ public class Drag : MonoBehaviour
                             // set after each increment and cleared in the movement check at the
                             // top of OnMouseDrag. For example, a scale of 0.5 needs 50 frames of
                             // movement inside the band to reach 1.
-                            if (gameObject.transform.position.y < -1.48f && flag2 == 0)
+                            if (gameObject.transform.position.y < -1.48f && flag2 == 0 && GameManager.Instance.ShowelWall)
                             {
                                 // The cement sprite grows by 0.01 on x and y until x reaches 1.
                                 // The drop then counts as finished, the effects play, and the
@@ -441,7 +442,7 @@ public class Drag : MonoBehaviour
                     {
                         if (gameObject.transform.position.x < 2.563f)
                         {
-                            if (gameObject.transform.position.y < .183f && flag2 == 0)
+                            if (gameObject.transform.position.y < .183f && flag2 == 0 && GameManager.Instance.ShowelWall)
                             {
                                 if (GameObject.Find("cement" + GameManager.Instance.Wall).transform.localScale.x < 1)
                                 {

@@ -28,6 +28,10 @@ public class SlideEffect : MonoBehaviour {
 		// RotateTo receives both time and speed.
 		iTween.RotateTo(gameObject, iTween.Hash(axis, angle, "time", time, "speed", speed, "onComplete", "rotateDone", "onCompleteTarget", gameObject));
 		yield return new WaitForSeconds(time);
+		// A slow speed can outlast the time; rotateDone is sent to this component, so it stays
+		// until the rotation is done.
+		while (!isSlideEffectDone)
+			yield return null;
 		
 		// Only the component is destroyed after the wait; the GameObject stays.
 		Destroy (gameObject.GetComponent<SlideEffect> ());

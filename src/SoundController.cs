@@ -8,7 +8,8 @@ public class SoundController : MonoBehaviour {
 	static SoundController inst;
 	public static SoundController Inst{
 		get{
-			if(inst == null){
+			// A component made with new equals null in Unity, so the reference itself is tested.
+			if(ReferenceEquals(inst, null)){
 				inst = new SoundController ();
 			}
 			return inst;
