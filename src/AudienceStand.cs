@@ -1164,7 +1164,7 @@ public class AudienceStand : MonoBehaviour
             {
                 // Progress is written before the scene load is requested, so the Level3 key is set
                 // even though this scene is about to be replaced.
-                PlayerPrefs.SetInt("Level3", 1);
+                PlayerPrefs.SetInt(AppConstants.Level3, 1);
                 GameObject.Find("Click").GetComponent<AudioSource>().PlayOneShot(SoundClick);
 
                 // LoadScene loads scene build index 1 and takes effect later. The code after it

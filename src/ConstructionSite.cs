@@ -168,7 +168,7 @@ public class ConstructionSite : MonoBehaviour {
 				// Next is set only in NextPotM once all six parts are done. It is cleared after
 				// loading so a second release cannot load the scene again.
 				if (Next) {
-						PlayerPrefs.SetInt ("Level2", 1);
+						PlayerPrefs.SetInt (AppConstants.Level2, 1);
 						GameObject.Find ("Click").GetComponent<AudioSource>().PlayOneShot(SoundClick);
 					print ("NextScene");
 					SceneManager.LoadScene (1);
