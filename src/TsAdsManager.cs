@@ -130,13 +130,9 @@ public class TsAdsManager : MonoBehaviour {
 	
 	public void InitializeUnityAds()
 	{
-		string appId = null;
-
-		appId = AndroidUnityIDLoc;
-		
 		// The Android Unity ID is used on every platform.
 		if (UnityEngine.Advertisements.Advertisement.isSupported)
-			UnityEngine.Advertisements.Advertisement.Initialize(appId);
+			UnityEngine.Advertisements.Advertisement.Initialize(AndroidUnityIDLoc);
 	}	
 	
 	public static void ShowUnityAd()
